@@ -27,7 +27,6 @@ public class main_loading_ads : MonoBehaviour
         if (Time.time > 4f)
         {
             Admob.Instance().showInterstitial();
-            gameObject.SetActive(false);
             StartCoroutine(gotogame());
         }        
     }

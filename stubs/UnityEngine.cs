@@ -16,20 +16,23 @@ namespace UnityEngine
 
         class Routine
         {
+            public MonoBehaviour owner;
             public IEnumerator body;
             public int yieldFrame;
             public float resumeAt;
         }
 
         // Runs a routine to its next yield; it goes on after the wait it yields, never in this frame.
-        internal static void Advance(IEnumerator body)
+        // As in the engine, a routine whose object is inactive goes no further.
+        internal static void Advance(MonoBehaviour owner, IEnumerator body)
         {
-            if (!body.MoveNext())
+            if (!owner.gameObject.activeSelf || !body.MoveNext() || !owner.gameObject.activeSelf)
             {
                 return;
             }
             WaitForSeconds wait = body.Current as WaitForSeconds;
             Routine routine = new Routine();
+            routine.owner = owner;
             routine.body = body;
             routine.yieldFrame = frameCount;
             routine.resumeAt = Time.time + (wait != null ? wait.seconds : 0);
@@ -57,12 +60,17 @@ namespace UnityEngine
             Time.time += Time.deltaTime * Time.timeScale;
             foreach (Routine routine in routines.ToArray())
             {
-                if (routine.yieldFrame < frameCount && routine.resumeAt <= Time.time)
+                if (routine.yieldFrame < frameCount && routine.resumeAt <= Time.time && routines.Remove(routine))
                 {
-                    routines.Remove(routine);
-                    Advance(routine.body);
+                    Advance(routine.owner, routine.body);
                 }
             }
+        }
+
+        // Deactivating an object stops its scripts' routines.
+        internal static void Stop(GameObject o)
+        {
+            routines.RemoveAll(delegate (Routine routine) { return routine.owner.gameObject == o; });
         }
 
         // A clean scene and clock: no objects or routines, time 0, nothing saved or loaded.
@@ -125,6 +133,10 @@ namespace UnityEngine
         public void SetActive(bool value)
         {
             active = value;
+            if (!value)
+            {
+                Engine.Stop(this);
+            }
         }
 
         public T AddComponent<T>() where T : Component, new()
@@ -176,7 +188,7 @@ namespace UnityEngine
 
         public void StartCoroutine(IEnumerator routine)
         {
-            Engine.Advance(routine);
+            Engine.Advance(this, routine);
         }
     }
 

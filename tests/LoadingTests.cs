@@ -36,13 +36,12 @@ public class LoadingTests : SceneTest
     }
 
     [Fact]
-    public void LaterVisit_ShowsInterstitialAndHidesLoader_ThenGoesOn()
+    public void LaterVisit_ShowsInterstitial_ThenGoesOn()
     {
         Time.time = 5;
-        main_loading_ads loader = Program.Add<main_loading_ads>("loader");
+        Program.Add<main_loading_ads>("loader");
         Engine.Frame();
         Assert.True(Admob.Instance().interstitialShown);
-        Assert.False(loader.gameObject.activeSelf);
 
         Program.Run(0.2f);
         Assert.Equal("playarea", Application.loadedLevelName);
